@@ -38,7 +38,7 @@ namespace Layouts {
             //determine which CSS to apply
             myHtmlLink = new HtmlLink();
 
-            myHtmlLink.Href = "~/layout1.css";
+            myHtmlLink.Href = "~/Layout1.css";
             myHtmlLink.Attributes.Add("rel", "stylesheet");
             myHtmlLink.Attributes.Add("type", "text/css");
 
